@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class StarKobetsu : MonoBehaviour {
+
+	/// <summary>
+	/// Just toggles this icon's GameObject.
+	/// </summary>
+	public void StarActive(bool bl){
+		gameObject.SetActive(bl);
+	}
+}
