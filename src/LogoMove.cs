@@ -25,7 +25,7 @@ public class LogoMove : MonoBehaviour
         Invoke("SoundPlay", 0.2f);
     }
 
-    void StartUpdate(int value)
+    void StartUpdate(float value)
     {
         thisImage.color = new Color(1f, 1f, 1f, (float)value);
     }

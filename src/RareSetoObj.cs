@@ -47,6 +47,7 @@ public class RareSetoObj : MonoBehaviour {
 	public void ActiveTrue(int value){
 		activeFlag = true;
 		nameText.text = rareSetoNameAry[value];
+		zukanSetoGetAry[value] = 1;
 
 		float posY = -4.2f;
 		// Indices 1, 3 and 8 take a different x and raise bonusSetoSexFlag, which ObjectSyoki

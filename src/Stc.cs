@@ -20,7 +20,7 @@ public class Stc : MonoBehaviour {
     }
 
     void Start(){
-        
+        PlusButton = new AN_PlusButton();
         // Keeps the screen awake during long speeches where the player may not touch it.
         Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
 
