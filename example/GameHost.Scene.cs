@@ -489,7 +489,7 @@ public partial class GameHost
         var resultTitle = Img("ResultTitle", result, 800, 380).gameObject;
         rb.titleObj = resultTitle;
         rb.wadaiText = Txt("ResultWadai", resultTitle, 0, 0);
-        iki.titleObj = Txt("IkiTitle", result, 218, 180, "生存率", false).gameObject;
+        iki.titleObj = Txt("IkiTitle", board, 218, 180, "生存率", false).gameObject;
         var rankBoardGo = Img("RankBoard", result, 0, -420).gameObject;
         var rankBoard = Add<RankBoard>(rankBoardGo);
         var stars = Add<StarGroup>(rankBoardGo);
@@ -525,7 +525,7 @@ public partial class GameHost
         setoPlus.SetoGroupA = PlusGroup("SetoGroupA");
         setoPlus.SetoGroupB = PlusGroup("SetoGroupB");
         rb.spCs = setoPlus;
-        var highScoreGo = Img("HighScore", result, -45, 112).gameObject;
+        var highScoreGo = Img("HighScore", board, -45, 112).gameObject;
         Txt("HighScoreLabel", highScoreGo, 0, 0, "ハイスコア更新！");
         rb.highScoreCs = Add<HighScore>(highScoreGo);
         rb.readLavelCs = Add<ReadLavel>(Img("ReadLavel", result, 0, -560).gameObject);
@@ -564,9 +564,12 @@ public partial class GameHost
         // ---- collection book (zukan) ----
         var zukan = Canvas("ZukanCanvas");
         var zc = Add<ZukanCanvas>(zukan);
-        var zb = Add<ZukanButtons>(zukan);
-        var zrsv = Add<ZukanRareScrollView>(zukan);
+        // Each on its own object: iTween callbacks reach every script of their target object.
+        var zb = Add<ZukanButtons>(Go("ZukanButtons", zukan));
+        var zrsv = Add<ZukanRareScrollView>(Go("ZukanRareScrollView", zukan));
         zc.backGround = Img("ZukanBackground", zukan, 0, 0, false).gameObject;
+        // The black fade panel stays up under the book's pages and buttons, over the title.
+        var zNoTouch = Blocker("ZukanNoTouch", zukan);
         var zranksGo = Go("ZukanRanks", zukan);
         var zranks = Add<ZukanRanks>(zranksGo);
         for (int i = 0; i < 16; i++)
@@ -623,7 +626,6 @@ public partial class GameHost
         var rkHint = Add<RareKochoHintBtn>(hintBtnGo);
         Click(hintBtnGo, rkHint, "PushButton");
         var zNoTouchBtn = Blocker("ZukanNoTouchBtn", zukan);
-        var zNoTouch = Blocker("ZukanNoTouch", zukan);
 
         var zukanCamBox = Go("ZukanCamBox", null, 53f, 1f, -6f, false);
         Add<ZukanScPv>(Go("ZukanScPv", zukanCamBox)).pvTrs = setoContent.transform;

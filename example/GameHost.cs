@@ -216,8 +216,9 @@ public partial class GameHost
                 if (text != null && text.enabled && text.color.a > 0.01f && text.text.Length > 0 && OnScreen(t.gameObject))
                     lines.Add($"text {t.gameObject.name}: {text.text.Replace("\n", " / ")}");
             }
-        if (OnScreen(inputField.gameObject)) lines.Add($"field InputField: {inputField.text}");
-        foreach (var label in GUI.labels) lines.Add("overlay: " + label.TrimEnd().Replace(Environment.NewLine, " | "));
+        if (OnScreen(inputField.gameObject)) lines.Add($"field InputField: {inputField.text.Replace("\n", " / ")}");
+        foreach (var label in GUI.labels)
+            if (label.Trim().Length > 0) lines.Add("overlay: " + label.TrimEnd().Replace(Environment.NewLine, " | "));
         foreach (var name in Buttons)
         {
             var go = table.First(e => e.button.name == name).button;
@@ -233,18 +234,22 @@ public partial class GameHost
             foreach (var c in Walk(t.GetChild(i))) yield return c;
     }
 
-    /// <summary>Runs one command line; false on quit.</summary>
+    /// <summary>Runs one command line; false on quit. The text of "type" is taken as written,
+    /// spaces included, with \n standing for a line feed.</summary>
     public bool Execute(string line)
     {
-        var parts = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
-        if (parts.Length == 0) return true;
-        string rest = parts.Length > 1 ? parts[1] : string.Empty;
-        switch (parts[0])
+        line = line.TrimStart().TrimEnd('\r');
+        if (line.Length == 0) return true;
+        int sp = line.IndexOf(' ');
+        string command = sp < 0 ? line : line.Substring(0, sp);
+        string rest = sp < 0 ? string.Empty : line.Substring(sp + 1);
+        if (command == "type") { Type(rest.Replace("\\n", "\n")); return true; }
+        rest = rest.Trim();
+        switch (command)
         {
-            case "tap": Tap(rest.Trim()); break;
-            case "hold": Hold(rest.Trim()); break;
-            case "release": Release(rest.Trim()); break;
-            case "type": Type(rest); break;
+            case "tap": Tap(rest); break;
+            case "hold": Hold(rest); break;
+            case "release": Release(rest); break;
             case "drag":
                 var d = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 if (d.Length == 2 && float.TryParse(d[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float dx)) Drag(d[0], dx);
@@ -254,7 +259,7 @@ public partial class GameHost
                 if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float s)) Wait(s);
                 else Engine.Print("usage: wait <seconds>");
                 break;
-            case "answer": Answer(rest.Trim() == "yes"); break;
+            case "answer": Answer(rest == "yes"); break;
             case "show": foreach (var l in Show()) Engine.Print(l); break;
             case "quit": return false;
             default: Engine.Print("commands: tap, hold, release, type, drag, wait, answer, show, quit"); break;
