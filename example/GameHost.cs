@@ -64,7 +64,8 @@ public partial class GameHost
         return list;
     }
 
-    static object Copy(object v) => v is Array a ? a.Clone() : v;
+    static object Copy(object v) =>
+        v is Array a ? a.Clone() : v is System.Collections.IList list ? Activator.CreateInstance(v.GetType(), list) : v;
 
     void Click(GameObject go, Component target, string method, object arg = null) =>
         table.Add((go, target, method, arg, Kind.Click));

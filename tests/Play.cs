@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The game keeps its state in statics and the engine is one per process: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Launches the example host and plays as a player would.</summary>
+static class Play
+{
+    public static string NewPrefs() => Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".txt");
+
+    public static GameHost Launch(RuntimePlatform platform = RuntimePlatform.Android, string prefs = null) =>
+        new GameHost(platform, prefs ?? NewPrefs(), 7, TextWriter.Null);
+
+    public static bool Printed(string text) => Engine.Lines.Any(l => l.Contains(text));
+    public static int Count(string text) => Engine.Lines.Count(l => l.Contains(text));
+
+    public static void Menu(this GameHost h)
+    {
+        Assert.True(h.Tap("BtnTitleStart"));
+        h.Wait(0.5f);
+    }
+
+    /// <summary>Types the topic, taps Go and waits for the result's buttons.</summary>
+    public static void Round(this GameHost h, string topic)
+    {
+        h.Menu();
+        Assert.True(h.Type(topic));
+        Assert.True(h.Tap("BtnMenuGo"));
+        h.WaitResult();
+    }
+
+    /// <summary>Waits for the result's buttons to be up and free to tap.</summary>
+    public static void WaitResult(this GameHost h)
+    {
+        h.WaitFor(() => h.OnScreen(h.Find("BtnResultBack")), 90);
+        h.Wait(0.5f);
+    }
+
+    public static void BackToTitle(this GameHost h)
+    {
+        Assert.True(h.Tap("BtnResultBack"));
+        h.Wait(1.5f);
+    }
+
+    public static void WaitFor(this GameHost h, Func<bool> done, float seconds)
+    {
+        for (float t = 0; t < seconds && !done(); t += 0.05f) h.Wait(0.05f);
+        Assert.True(done(), "timed out");
+    }
+
+    /// <summary>Help, settings and ranking in the secret order, then the voice button.</summary>
+    public static void ShowDebug(this GameHost h)
+    {
+        foreach (char c in "123123132132132")
+        {
+            Assert.True(h.Tap(c == '1' ? "BtnTitleHelp" : c == '2' ? "BtnTitleSetting" : "BtnTitleRanking"));
+            h.Wait(1);
+            Assert.True(h.Tap("SubMenuBackBtn"));
+            h.Wait(1);
+        }
+        Assert.True(h.Tap("TitleVoiceBtn"));
+    }
+
+    public static string Text(this GameHost h, string name) => h.Get<UnityEngine.UI.Text>(name).text;
+    public static int FsmInt(this GameHost h, string fsm, string name) => h.Get<PlayMakerFSM>(fsm).FsmVariables.GetFsmInt(name).Value;
+
+    public static void NoErrors() => Assert.Empty(Engine.Errors);
+}
