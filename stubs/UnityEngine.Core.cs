@@ -34,8 +34,6 @@ namespace UnityEngine
         internal bool destroyed;
         bool active = true;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;

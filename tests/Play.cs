@@ -24,12 +24,18 @@ static class Play
         h.Wait(0.5f);
     }
 
-    /// <summary>Types the topic, taps Go and waits for the result's buttons.</summary>
-    public static void Round(this GameHost h, string topic)
+    /// <summary>Opens the menu, types the topic and taps Go.</summary>
+    public static void Go(this GameHost h, string topic)
     {
         h.Menu();
         Assert.True(h.Type(topic));
         Assert.True(h.Tap("BtnMenuGo"));
+    }
+
+    /// <summary>Plays a round up to the result's buttons.</summary>
+    public static void Round(this GameHost h, string topic)
+    {
+        h.Go(topic);
         h.WaitResult();
     }
 

@@ -74,9 +74,7 @@ public class RoundJobTests
     public void J11_GoRefusesABadTopicAndPlaysTheSpeech()
     {
         var h = Play.Launch();
-        h.Menu();
-        Assert.True(h.Type(""));
-        Assert.True(h.Tap("BtnMenuGo"));
+        h.Go("");
         Assert.True(Play.Printed("sound: sound114"));
         Assert.Equal("何も入力\nされてないよ", h.Text("ErrorText"));
         Assert.True(h.Find("NoTouchPanel").activeSelf);
@@ -105,9 +103,7 @@ public class RoundJobTests
     public void J12_SkipEndsTheSceneAndTheLastLineGoesToTheResult()
     {
         var h = Play.Launch();
-        h.Menu();
-        Assert.True(h.Type("犬"));
-        Assert.True(h.Tap("BtnMenuGo"));
+        h.Go("犬");
         h.WaitFor(() => h.OnScreen(h.Find("SkipBtn")), 30);
         Assert.Equal(200, Stc.animeSceneNo);
         Assert.True(h.Tap("SkipBtn"));
@@ -250,9 +246,7 @@ public class RoundJobTests
     public void J21_RarePrincipalKeywordTransformsThePrincipal()
     {
         var h = Play.Launch();
-        h.Menu();
-        Assert.True(h.Type("サンタクロース"));
-        Assert.True(h.Tap("BtnMenuGo"));
+        h.Go("サンタクロース");
         h.WaitFor(() => Stc.animeSceneNo == 240, 30);
         h.Wait(0.5f);
         Assert.Equal("サンタ校長", h.Text("RareName"));
@@ -272,9 +266,7 @@ public class RoundJobTests
     {
         var h = Play.Launch();
         Assert.False(h.Find("TortelioTitleBtn").activeSelf);
-        h.Menu();
-        Assert.True(h.Type("Creator 014"));
-        Assert.True(h.Tap("BtnMenuGo"));
+        h.Go("Creator 014");
         h.WaitFor(() => Stc.animeSceneNo == 210, 30);
         Assert.True(h.Find("Youtuber").activeSelf);
         Assert.Equal("70cleamです。", Stc.serifuAry[1]);
