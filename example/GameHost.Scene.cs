@@ -102,7 +102,6 @@ public partial class GameHost
         var saveFsm = Add<PlayMakerFSM>(saveFsmGo);
         var fsmAdMove = Add<FsmAdMove>(saveFsmGo);
         var gogogoFsm = Add<PlayMakerFSM>(Go("GogogoFSM"));
-        var interFsm = Add<PlayMakerFSM>(Go("InterAdFSM"));
 
         // Ads
         var adnwGo = Go("ADNW_Manager");
@@ -118,10 +117,8 @@ public partial class GameHost
         adnw.sound202 = Snd(202);
         var interMana = Add<InterManagerScript>(Go("InterManager"));
         interMana.adnwManaCs = adnw;
-        interMana.interAdFsmCs = interFsm;
         var titleBackAd = Add<TitleBackAd>(Go("TitleBackAd"));
         titleBackAd.adnwManaCs = adnw;
-        titleBackAd.interManaSc = interMana;
 
         // ---- 3D: cameras and the stage ----
         var camBox = Go("CamBox", null, KochoPos.x, KochoPos.y, KochoPos.z);
@@ -364,8 +361,7 @@ public partial class GameHost
             clouds[i] = Img("Cloud" + (i + 1), cloudBoxGo, -600 + i * 240, 500 - i * 40).gameObject;
             Add<CoudMove>(clouds[i]);
         }
-        cloudBox.cloud1 = clouds[0]; cloudBox.cloud2 = clouds[1]; cloudBox.cloud3 = clouds[2];
-        cloudBox.cloud4 = clouds[3]; cloudBox.cloud5 = clouds[4];
+        cloudBox.cloud1 = clouds[0];
         skyView.cloudBoxObj = cloudBoxGo;
         var backBtnGo = Img("SubMenuBackBtn", sub, 0, -560, false).gameObject;
         var subBack = Add<SubMenuBackBtn>(backBtnGo);
@@ -381,7 +377,7 @@ public partial class GameHost
         deleteRanking.sound105 = Snd(105);
         deleteRanking.sound108 = Snd(108);
         deleteRanking.sound110 = Snd(110);
-        var deleteBtn = Img("BtnDeleteRanking", sub, 250, -560, false).gameObject;
+        var deleteBtn = Img("BtnDeleteRanking", rankingPanel, 250, -560, false).gameObject;
         Click(deleteBtn, deleteRanking, "PushButtonDeleteIn");
         var deletePanel = Blocker("DeletePanel", sub);
         Txt("DeleteMessage", deletePanel, 0, 100, "ランキングを削除しますか？");
@@ -506,7 +502,7 @@ public partial class GameHost
         kochoZo.kc112 = Spr("kc112"); kochoZo.kc113 = Spr("kc113"); kochoZo.kc114 = Spr("kc114"); kochoZo.kc115 = Spr("kc115");
         rankBoard.starGroupCs = stars;
         rankBoard.kochoZoCs = kochoZo;
-        var rankName = Txt("RankName", result, 0, -480);
+        var rankName = Txt("RankName", result, 0, -480, "", false);
         rankBoard.rankNameText = rankName;
         rankBoard.rankNameObj = rankName.gameObject;
         rb.rankBoardCs = rankBoard;
@@ -723,13 +719,12 @@ public partial class GameHost
         tm.sortSprite = new[] { Spr("markOff"), Spr("markOn") };
         tm.kochoSet = new[] { kocho, kageB };
         tm.titleCanvas = title;
-        tm.tortelioCanvas = tortelio;
         tm.BackGround = tBack;
         tm.cvRect = cvRect;
         tm.adnwManaCs = adnw;
         tortelioTitleBtn.tortelioManaCs = tm;
 
-        // ---- dialogs and the interstitial frame ----
+        // ---- dialogs and the fade ----
         var alert = Canvas("AlertCanvas");
         var moveAlert = Add<MoveAlert>(alert);
         for (int i = 0; i < 2; i++)
@@ -746,16 +741,6 @@ public partial class GameHost
         }
         moveAlert.adnwManaCs = adnw;
         moveAlert.mattaBtn = kaifukuGo;
-        var inter = Canvas("InterCanvas", false);
-        interMana.InterCvObj = inter;
-        interMana.frameRect = (RectTransform)Img("InterFrame", inter).transform;
-        interMana.textPr = Txt("InterPr", inter, 0, 300);
-        interMana.textWord = Txt("InterWord", inter, 0, 250);
-        var interCloseGo = Img("InterCloseBtn", inter, 300, 500).gameObject;
-        var interClose = Add<InterCloseBtn>(interCloseGo);
-        interClose.interManaCs = interMana;
-        interClose.sound104 = Snd(104);
-        Click(interCloseGo, interClose, "PushCloseBtn", 0);
         var fade = Canvas("FadeCanvas");
         var panelGoImg = Img("PanelGo", fade, 0, 0, false);
         blockers.Add(panelGoImg.gameObject);
@@ -808,7 +793,6 @@ public partial class GameHost
         ifm.bmBackGm = btnMenuBack;
         ifm.bmGo = btnMenuGo;
         ifm.txtm = txtm;
-        ifm.txtColor = txtm;
         ifm.clearRect = (RectTransform)btnClear.transform;
         ifm.retryRect = (RectTransform)btnRetry.transform;
         ifm.mfCs = mf;
@@ -851,7 +835,6 @@ public partial class GameHost
         ps110.menuBgCam = camMbBox.bgCam;
         ps110.kabeB = kabeB;
         ps110.Kocho = kocho;
-        ps110.setoGroup = setoGroup;
         ps110.rareSetoObjCs = rareSetoObj;
         ps110.rareKochoObjCs = rareKochoObj;
         ps110.skyBox = skyGo;
@@ -968,7 +951,6 @@ public partial class GameHost
         tw.plusObj = setoPlusGo;
         tw.myAudioCs = Snd(106);
         tw.sound105 = Snd(105);
-        tw.logoObj = logo.gameObject;
         tw.lineObj = lineGo;
         mainCamera = mainCam;
     }

@@ -13,6 +13,8 @@ public class RankBoard : MonoBehaviour {
 
 	void Start () {
 		thisRect = GetComponent<RectTransform>();
+		// Collapsed until MoveIn; it stays active so the statue (KochoZo) gets its Start.
+		thisRect.localScale = new Vector3(0f, 0f, 1f);
 	}
 
 	public void MoveIn(){

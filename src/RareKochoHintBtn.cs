@@ -19,8 +19,9 @@ public class RareKochoHintBtn : MonoBehaviour
 
     public void HintMoveOk()
     {
-        // The focused locked principal is keyed 9000 + index; 8000 + index shows its hint.
+        // Only a focused locked principal (keyed 9000 + index) is marked; 8000 + index shows its hint.
         int objNo = ZukanScroll.rareKochoHintKey - 9000;
+        if (objNo < 0 || objNo > 999) return;
         RareKochoObj.zukanKochoHintAry[objNo] = 1;
         ZukanScroll.rareKochoHintKey = objNo + 8000;
     }

@@ -45,19 +45,9 @@ public static class SPShareUtility
 
 public class AN_PlusButton
 {
-    public bool IsShowing { get; private set; }
+    public void Show() => Engine.Print("plus button shown");
 
-    public void Show()
-    {
-        IsShowing = true;
-        Engine.Print("plus button shown");
-    }
-
-    public void Hide()
-    {
-        IsShowing = false;
-        Engine.Print("plus button hidden");
-    }
+    public void Hide() => Engine.Print("plus button hidden");
 }
 
 namespace DG.Tweening

@@ -312,7 +312,6 @@ namespace UnityEngine
         /// URLs, shares); every line is also kept in Lines.</summary>
         public static System.IO.TextWriter Output = Console.Out;
         public static readonly List<string> Lines = new List<string>();
-        public static int FrameCount { get; private set; }
 
         public static void Print(string line)
         {
@@ -330,7 +329,6 @@ namespace UnityEngine
             Errors.Clear();
             loaded = false;
             now = 0;
-            FrameCount = 0;
             Application.ResetState();
             DialogManager.Instance.Clear();
             GUI.labels.Clear();
@@ -392,7 +390,6 @@ namespace UnityEngine
         public static void Step()
         {
             now += DeltaTime;
-            FrameCount++;
             var live = objects.Where(go => go.activeInHierarchy)
                 .SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
             foreach (var mb in live)

@@ -101,8 +101,7 @@ namespace UnityEngine
     public class Material : Object
     {
         public Material(string name) { this.name = name; }
-        public Vector2 mainTextureOffset { get; private set; }
-        public void SetTextureOffset(string propertyName, Vector2 offset) => mainTextureOffset = offset;
+        public void SetTextureOffset(string propertyName, Vector2 offset) { }
     }
 
     public class Renderer : Component
@@ -117,9 +116,8 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
+        public void Play() { }
+        public void Stop() { }
         public void Clear() { }
     }
 
@@ -129,9 +127,8 @@ namespace UnityEngine
     {
         public int width { get; }
         public int height { get; }
-        public bool captured { get; private set; }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) { this.width = width; this.height = height; }
-        public void ReadPixels(Rect source, int destX, int destY) => captured = true;
+        public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }
     }
 

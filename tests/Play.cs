@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -7,10 +8,29 @@ using Xunit;
 // The game keeps its state in statics and the engine is one per process: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+/// <summary>Removes the prefs files of a test when it ends.</summary>
+public abstract class PlayTests : IDisposable
+{
+    public void Dispose() => Play.DeletePrefs();
+}
+
 /// <summary>Launches the example host and plays as a player would.</summary>
 static class Play
 {
-    public static string NewPrefs() => Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".txt");
+    static readonly List<string> prefsFiles = new List<string>();
+
+    public static string NewPrefs()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".txt");
+        prefsFiles.Add(path);
+        return path;
+    }
+
+    public static void DeletePrefs()
+    {
+        foreach (var path in prefsFiles) File.Delete(path);
+        prefsFiles.Clear();
+    }
 
     public static GameHost Launch(RuntimePlatform platform = RuntimePlatform.Android, string prefs = null) =>
         new GameHost(platform, prefs ?? NewPrefs(), 7, TextWriter.Null);

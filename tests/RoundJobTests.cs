@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Jobs of the menu, the speech and the result (JOBS.md J8-J18, J21, J22).</summary>
-public class RoundJobTests
+public class RoundJobTests : PlayTests
 {
     [Fact]
     public void J8_TopicIsCountedAndCheckedAtTheEndOfEditing()
@@ -29,20 +29,20 @@ public class RoundJobTests
     {
         var h = Play.Launch();
         h.Menu();
-        Assert.True(h.Type("猫"));
-        Stc.gobi1 = string.Empty; // the ending chosen on the menu's ending buttons
-        Assert.True(h.Tap("BtnMenuGo"));
-        h.WaitResult();
+        Assert.False(h.OnScreen(h.Find("BtnMenuSubRetry")));
+        Assert.True(h.Tap("BtnMenuBack"));
+        h.Wait(1);
+        h.Round("猫");
         h.BackToTitle();
         h.Menu();
         Assert.True(h.Tap("BtnMenuSubClear"));
         Assert.Equal(string.Empty, h.Get<InputField>("InputField").text);
         Assert.True(h.Tap("BtnMenuSubRetry"));
         Assert.Equal("猫", h.Get<InputField>("InputField").text);
-        Assert.Equal("話", h.Text("Gobi1"));
-        Assert.Equal("の話", h.Text("Gobi2"));
-        Assert.Equal("な話", h.Text("Gobi3"));
-        Assert.Equal(string.Empty, Stc.gobi1);
+        Assert.Equal("の話", h.Text("Gobi1"));
+        Assert.Equal("な話", h.Text("Gobi2"));
+        Assert.Equal("話", h.Text("Gobi3"));
+        Assert.Equal("の", Stc.gobi1);
         Play.NoErrors();
     }
 
@@ -57,15 +57,15 @@ public class RoundJobTests
         h.Round("猫");
         h.BackToTitle();
         h.Menu();
-        string last = null;
-        for (int i = 0; i < 20; i++)
-        {
-            Assert.True(h.Tap("HintBtn"));
-            string hint = h.Text("ErrorText");
-            Assert.False(string.IsNullOrEmpty(hint));
-            Assert.NotEqual(last, hint);
-            last = hint;
-        }
+        // The same seed draws the same hint twice in a row: the second press must step past it.
+        UnityEngine.Random.InitState(3);
+        Assert.True(h.Tap("HintBtn"));
+        string first = h.Text("ErrorText");
+        Assert.False(string.IsNullOrEmpty(first));
+        UnityEngine.Random.InitState(3);
+        Assert.True(h.Tap("HintBtn"));
+        Assert.False(string.IsNullOrEmpty(h.Text("ErrorText")));
+        Assert.NotEqual(first, h.Text("ErrorText"));
         Assert.Equal(0.2f, h.Get<Text>("ErrorText").color.r);
         Play.NoErrors();
     }
@@ -118,30 +118,33 @@ public class RoundJobTests
     [Fact]
     public void J13_ResultShowsScoreRankAndSavesTheRound()
     {
+        // 猫 by the digit rules: 19 % survive, 28 of 150 (all boys), 6 h 27 min, five students
+        // lost, (6 * 60 + 27) * 500 + 28 * 500 points, the third rank.
         var h = Play.Launch();
         h.Round("猫");
         Assert.Equal("猫の話", h.Text("ResultWadai"));
-        Assert.Equal(Stc.seizonritsu.ToString(), h.Text("IkiNum"));
-        Assert.Equal(Stc.nowHour.ToString(), h.Text("TimeHour"));
-        Assert.Equal(Stc.nowMin.ToString(), h.Text("TimeMin"));
-        Assert.Equal(Stc.setoIki + "", h.Text("SetoIki"));
+        Assert.Equal("19", h.Text("IkiNum"));
+        Assert.Equal("6", h.Text("TimeHour"));
+        Assert.Equal("27", h.Text("TimeMin"));
+        Assert.Equal("28", h.Text("SetoIki"));
         Assert.Equal("150", h.Text("SetoTotal"));
-        Assert.Equal("生存の性別: 男子" + Stc.wariaiA2 + "人 女子" + Stc.wariaiB2 + "人", h.Text("WariaiText"));
-        Assert.Equal(Stc.nowScore.ToString(), h.Text("TotalText"));
+        Assert.Equal("生存の性別: 男子28人 女子0人", h.Text("WariaiText"));
+        Assert.Equal("207500", h.Text("TotalText"));
         Assert.True(h.Find("HighScore").activeSelf);
-        Assert.Equal(Stc.kochoRankAry[Stc.rankNo], h.Text("RankName"));
-        Assert.Equal(Stc.rankNo + 1, Enumerable.Range(100, 16).Count(i => h.Find("Star" + i).activeSelf));
-        Assert.Equal("kc" + (100 + Stc.rankNo), h.Get<Image>("KochoZo").sprite.name);
-        Assert.Equal(150 + Stc.setoPlus, Stc.setoTotal);
+        Assert.Equal("ダメダメ校長", h.Text("RankName"));
+        Assert.True(h.OnScreen(h.Find("RankBoard")));
+        Assert.Equal(3, Enumerable.Range(100, 16).Count(i => h.Find("Star" + i).activeSelf));
+        Assert.Equal("kc102", h.Get<Image>("KochoZo").sprite.name);
+        Assert.Equal(145, Stc.setoTotal);
         Assert.Equal("猫の話", Stc.scoAryA[0]);
         Assert.Equal(5, h.FsmInt("SaveFSM", "sqPlayKey"));
-        Assert.Equal(Stc.setoPlus + "", h.Text("PlusNum"));
+        Assert.Equal("-5", h.Text("PlusNum"));
         Assert.True(h.Find("SetoGroupB").activeSelf);
-        Assert.Equal(-Stc.setoPlus, Enumerable.Range(0, 10).Count(i => h.Find("SetoGroupBIcon" + i).activeSelf));
+        Assert.Equal(5, Enumerable.Range(0, 10).Count(i => h.Find("SetoGroupBIcon" + i).activeSelf));
         foreach (var b in new[] { "BtnResultMirror", "BtnResultBack", "TwitterBtn", "LineBtn", "BtnResultReview" })
             Assert.True(h.OnScreen(h.Find(b)), b);
-        Assert.Equal(1, Stc.zukanRankGetAry[Stc.rankNo]);
-        Assert.Equal(1, Stc.zukanSeizonGetAry[IkiRabel.ikiLabelNo]);
+        Assert.Equal(1, Stc.zukanRankGetAry[2]);
+        Assert.Equal(1, Stc.zukanSeizonGetAry[1]);
         float y = h.Find("Pivot").transform.localEulerAngles.y;
         h.Wait(1);
         Assert.NotEqual(y, h.Find("Pivot").transform.localEulerAngles.y);
@@ -239,7 +242,6 @@ public class RoundJobTests
         Assert.True(Play.Printed("OpenURL: market://details?id="));
         Assert.Equal(1009, PlayerPrefs.GetInt("ReviewCountKey"));
         Play.NoErrors();
-        File.Delete(prefs);
     }
 
     [Fact]

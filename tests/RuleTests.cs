@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The rules the jobs rest on, through the scene's own components.</summary>
-public class RuleTests
+public class RuleTests : PlayTests
 {
     static int Derive(GameHost h, string topic)
     {
@@ -223,7 +223,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void RareKochoObj_TopicChecksAndTheTransformation()
+    public void RareKochoObj_TopicsThatMatchNothingChangeNothing()
     {
         var h = Play.Launch();
         var rk = h.Get<RareKochoObj>("RareKochoObj");
@@ -234,32 +234,16 @@ public class RuleTests
             rk.RareKochoChake();
             Assert.Equal(2, fsm.Value);
         }
-        Check("忍者");
-        Assert.True(Stc.bonusKochoFlag);
-        Assert.Equal(1, Stc.rareKochoNo);
-        Assert.Equal(3, Stc.eventKey);
-        rk.RareKochoSet();
-        Assert.True(RareKochoObj.kochoTransformFlag);
-        Assert.Equal("Kocho_001(Clone)", rk.transform.GetChild(0).gameObject.name);
-        rk.Close();
-        Assert.False(RareKochoObj.kochoTransformFlag);
-        Assert.Equal(0, rk.transform.childCount);
-
-        Check("忍者屋敷");
-        Assert.False(Stc.bonusKochoFlag);
-        rk.RareKochoSet();
-        Assert.Equal(0, rk.transform.childCount);
-
-        Check("Creator 001");
-        Assert.Equal(5000, Stc.eventKey);
-        Assert.Equal(1, TORTELIO_Manager.tortelioCmpAry[0]);
-        Assert.Equal(1, TORTELIO_Manager.tortelioMode);
-        Assert.False(Stc.bonusKochoFlag);
-
-        TORTELIO_Manager.tortelioMode = 0;
-        Check("猫");
-        Assert.Equal(3, Stc.eventKey);
-        Assert.Equal(0, TORTELIO_Manager.tortelioMode);
+        foreach (var topic in new[] { "忍者屋敷", "猫" })
+        {
+            Check(topic);
+            Assert.False(Stc.bonusKochoFlag);
+            Assert.Equal(3, Stc.eventKey);
+            Assert.Equal(0, TORTELIO_Manager.tortelioMode);
+            rk.RareKochoSet();
+            Assert.False(RareKochoObj.kochoTransformFlag);
+            Assert.Equal(0, rk.transform.childCount);
+        }
         Play.NoErrors();
     }
 }

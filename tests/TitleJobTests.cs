@@ -1,11 +1,10 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Jobs reached from the title screen (JOBS.md J1-J7, J23-J25).</summary>
-public class TitleJobTests
+public class TitleJobTests : PlayTests
 {
     static readonly string[] TitleButtons = { "BtnTitleStart", "BtnTitleHelp", "BtnTitleSetting", "BtnTitleZukan", "BtnTitleRanking" };
 
@@ -24,11 +23,10 @@ public class TitleJobTests
         h.Wait(1);
         Assert.InRange(Mathf.Repeat(y - h.Find("CamBox").transform.eulerAngles.y, 360), 6f, 8.5f);
         Assert.False(h.Find("CloudBox").activeSelf);
-        Assert.Equal("skyA", h.Get<SpriteRenderer>("SkyA").sprite.name);
-        Assert.False(Play.Printed("reward video reload"));
+        Assert.False(h.OnScreen(h.Find("RankBoard")));
+        Assert.Equal(-1, ADNW_Manager.moveAdKey);
         h.Wait(30);
-        Assert.True(Play.Printed("reward video PREPARED"));
-        Assert.True(h.Get<AdfurikunMovieRewardUtility>("ADNW_Manager").isPreparedMovieReward());
+        Assert.Equal(2, ADNW_Manager.moveAdKey);
         Play.NoErrors();
     }
 
@@ -117,7 +115,6 @@ public class TitleJobTests
 
         Play.Launch(prefs: prefs);
         Assert.False(Play.Printed("sound: sound128"));
-        File.Delete(prefs);
     }
 
     [Fact]
@@ -141,6 +138,11 @@ public class TitleJobTests
         Assert.True(h.Tap("BtnDeleteRanking"));
         Assert.True(h.Tap("BtnDeleteNo"));
         Assert.Equal("猫の話", Stc.scoAryA[0]);
+        Assert.True(h.Tap("SubMenuBackBtn"));
+        h.Wait(1);
+        Assert.False(h.OnScreen(h.Find("BtnDeleteRanking")));
+        Assert.True(h.Tap("BtnTitleRanking"));
+        h.Wait(1);
         Assert.True(h.Tap("BtnDeleteRanking"));
         Assert.True(h.Tap("BtnDeleteYes"));
         Assert.Equal("-", h.Text("Rank1Title"));

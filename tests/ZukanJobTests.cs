@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The collection book (JOBS.md J19, J20).</summary>
-public class ZukanJobTests
+public class ZukanJobTests : PlayTests
 {
     [Fact]
     public void J19_BookShowsEarnedRanksAndTheRareCarousels()
@@ -57,6 +57,12 @@ public class ZukanJobTests
         Assert.Equal("クリスマスの夜に来る人", h.Text("KochoHintText"));
         Assert.Equal(1, RareKochoObj.zukanKochoHintAry[0]);
         Assert.False(h.OnScreen(h.Find("RareKochoHintBtn")));
+        // A later video from the debug object marks no hint.
+        Assert.True(h.Tap("ZukanBackBtn"));
+        h.Wait(1.5f);
+        h.ShowDebug();
+        Assert.True(h.Tap("BtnAdPlay"));
+        Assert.Equal(2, Play.Count("ad: reward video COMPLETE"));
         Play.NoErrors();
     }
 }
