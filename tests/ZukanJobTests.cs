@@ -57,7 +57,7 @@ public class ZukanJobTests : PlayTests
         Assert.Equal("クリスマスの夜に来る人", h.Text("KochoHintText"));
         Assert.Equal(1, RareKochoObj.zukanKochoHintAry[0]);
         Assert.False(h.OnScreen(h.Find("RareKochoHintBtn")));
-        // A later video from the debug object marks no hint.
+        // A later video from the debug object, with no locked principal focused, throws nothing.
         Assert.True(h.Tap("ZukanBackBtn"));
         h.Wait(1.5f);
         h.ShowDebug();
