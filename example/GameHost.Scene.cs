@@ -362,6 +362,10 @@ public partial class GameHost
             Add<CoudMove>(clouds[i]);
         }
         cloudBox.cloud1 = clouds[0];
+        cloudBox.cloud2 = clouds[1];
+        cloudBox.cloud3 = clouds[2];
+        cloudBox.cloud4 = clouds[3];
+        cloudBox.cloud5 = clouds[4];
         skyView.cloudBoxObj = cloudBoxGo;
         var backBtnGo = Img("SubMenuBackBtn", sub, 0, -560, false).gameObject;
         var subBack = Add<SubMenuBackBtn>(backBtnGo);

@@ -29,10 +29,10 @@ public class CamMbBox : MonoBehaviour {
     void Update () {
         if(flagNo==1)
         {
-            // Repeat with a negative length keeps the offset between -1 and 0, scrolling the
-            // texture diagonally without the value growing.
-            float x = Mathf.Repeat(Time.time * -0.3f, -1);
-            float y = Mathf.Repeat(Time.time * -0.3f, -1);
+            // Repeat keeps the offset between 0 and 1, scrolling the texture diagonally without the
+            // value growing.
+            float x = Mathf.Repeat(Time.time * -0.3f, 1);
+            float y = Mathf.Repeat(Time.time * -0.3f, 1);
             Vector2 offset = new Vector2(x, y);
             // Renderer.material gives a per-object material instance, so only this quad scrolls.
             Material mate = bgQuad.GetComponent<Renderer>().material;

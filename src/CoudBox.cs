@@ -15,10 +15,10 @@ public class CoudBox : MonoBehaviour {
     // Use this for initialization
     void Start () {
         cm1Cs = cloud1.GetComponent<CoudMove>();
-        cm2Cs = cloud1.GetComponent<CoudMove>();
-        cm3Cs = cloud1.GetComponent<CoudMove>();
-        cm4Cs = cloud1.GetComponent<CoudMove>();
-        cm5Cs = cloud1.GetComponent<CoudMove>();
+        cm2Cs = cloud2.GetComponent<CoudMove>();
+        cm3Cs = cloud3.GetComponent<CoudMove>();
+        cm4Cs = cloud4.GetComponent<CoudMove>();
+        cm5Cs = cloud5.GetComponent<CoudMove>();
         cm1Cs.Set();
         cm2Cs.Set();
         cm3Cs.Set();

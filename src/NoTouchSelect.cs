@@ -22,6 +22,8 @@ public class NoTouchSelect : MonoBehaviour {
 
 		// The object must be active before the tween starts, or the fade-in would not run on it.
 		gameObject.SetActive( true );
+		// Stops a fade-out still running, whose FadeEnd would hide the overlay again.
+		iTween.Stop( gameObject );
 
         iTween.ValueTo(gameObject, iTween.Hash(
             "from", 0.0f,

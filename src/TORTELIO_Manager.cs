@@ -456,7 +456,7 @@ public class TORTELIO_Manager : MonoBehaviour {
     tortelioURLAry[74] = "https://www.youtube.com/channel/UCexample075";
     tortelioURLAry[75] = "https://www.youtube.com/user/creator076";
     tortelioURLAry[76] = "https://www.youtube.com/user/creator077";
-    tortelioURLAry[77] = "https://www.youtube.com/user/creator077";
+    tortelioURLAry[77] = "https://www.youtube.com/user/creator078";
 
     // This entry links outside YouTube, so code that opens these links cannot assume a YouTube
     // address.

@@ -34,6 +34,8 @@ public class TimeTextMove : MonoBehaviour {
         // Starts off-screen to the right at x 900, then slides to x 10 in 0.2 seconds.
         thisRect.localPosition = new Vector3(900f, 20f, 0f);
         thisText.color = new Color(1f,1f,1f,1f);
+        // Reset here too, so SkipStop during the slide-in fades from full and not from the last fade's 0.
+        alp = 1f;
         iTween.MoveTo(gameObject, iTween.Hash("x",10, "islocal",true,"time",0.2f, "easetype", iTween.EaseType.linear,"oncomplete","MoveInEnd","oncompletetarget",gameObject));
     }
 

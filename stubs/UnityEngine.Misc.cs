@@ -101,7 +101,9 @@ namespace UnityEngine
     public class Material : Object
     {
         public Material(string name) { this.name = name; }
-        public void SetTextureOffset(string propertyName, Vector2 offset) { }
+        readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+        public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
+        public Vector2 GetTextureOffset(string propertyName) => offsets.TryGetValue(propertyName, out var o) ? o : Vector2.zero;
     }
 
     public class Renderer : Component

@@ -274,9 +274,13 @@ public class RoundJobTests : PlayTests
         Assert.Equal("70cleamです。", Stc.serifuAry[1]);
         h.WaitResult();
         h.BackToTitle();
+        h.Round("Creator 078");
+        h.BackToTitle();
         Assert.True(h.Tap("TortelioTitleBtn"));
         h.Wait(1);
-        Assert.Equal("1/116", h.Text("TortelioCount"));
+        Assert.Equal("2/116", h.Text("TortelioCount"));
+        Assert.True(h.Tap("TortelNode038Yt1"));
+        Assert.Contains("OpenURL: https://www.youtube.com/user/creator078", Engine.Lines);
         Assert.Equal("Creator 014", h.Text("TortelNode006Name1"));
         Assert.True(h.Tap("TortelioSort1"));
         Assert.Equal("Creator 014", h.Text("TortelNode000Name0"));

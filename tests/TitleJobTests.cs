@@ -168,6 +168,10 @@ public class TitleJobTests : PlayTests
         Assert.True(Play.Printed("plus button hidden"));
         h.Wait(2);
         Assert.Equal(0.2f, h.Get<AudioSource>("sound200").volume, 2);
+        var bg = h.Find("MenuBgQuad").GetComponent<Renderer>().material;
+        Vector2 offset = bg.GetTextureOffset("_MainTex");
+        h.Wait(1);
+        Assert.NotEqual(offset, bg.GetTextureOffset("_MainTex"));
         Assert.True(h.Tap("BtnMenuBack"));
         h.Wait(1);
         Assert.All(TitleButtons, b => Assert.True(h.OnScreen(h.Find(b))));
