@@ -4,11 +4,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs of the menu, the speech and the result (JOBS.md J8-J18, J21, J22).</summary>
+/// <summary>Jobs of the menu, the speech and the result.</summary>
 public class RoundJobTests : PlayTests
 {
     [Fact]
-    public void J8_TopicIsCountedAndCheckedAtTheEndOfEditing()
+    public void TopicIsCountedAndCheckedAtTheEndOfEditing()
     {
         var h = Play.Launch();
         h.Menu();
@@ -25,7 +25,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J9_ClearEmptiesTheFieldAndRetryBringsBackTheLastTopic()
+    public void ClearEmptiesTheFieldAndRetryBringsBackTheLastTopic()
     {
         var h = Play.Launch();
         h.Menu();
@@ -47,7 +47,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J10_HintNeverRepeatsTheLastOne()
+    public void HintNeverRepeatsTheLastOne()
     {
         var h = Play.Launch();
         h.Menu();
@@ -71,7 +71,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J11_GoRefusesABadTopicAndPlaysTheSpeech()
+    public void GoRefusesABadTopicAndPlaysTheSpeech()
     {
         var h = Play.Launch();
         h.Go("");
@@ -100,7 +100,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J12_SkipEndsTheSceneAndTheLastLineGoesToTheResult()
+    public void SkipEndsTheSceneAndTheLastLineGoesToTheResult()
     {
         var h = Play.Launch();
         h.Go("犬");
@@ -116,7 +116,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J13_ResultShowsScoreRankAndSavesTheRound()
+    public void ResultShowsScoreRankAndSavesTheRound()
     {
         // 猫 by the digit rules: 19 % survive, 28 of 150 (all boys), 6 h 27 min, five students
         // lost, (6 * 60 + 27) * 500 + 28 * 500 points, the third rank.
@@ -152,7 +152,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J14_MirrorHidesTheResultAndBringsItBack()
+    public void MirrorHidesTheResultAndBringsItBack()
     {
         var h = Play.Launch();
         h.Round("猫");
@@ -169,7 +169,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J15_ShareHandsTheScreenshotAndTweetText()
+    public void ShareHandsTheScreenshotAndTweetText()
     {
         var h = Play.Launch();
         h.Round("猫");
@@ -184,7 +184,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J16_ReviewOpensTheStorePage()
+    public void ReviewOpensTheStorePage()
     {
         var h = Play.Launch();
         h.Round("猫");
@@ -194,7 +194,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J17_RewardVideoRestoresLostStudentsOnlyWhenWatched()
+    public void RewardVideoRestoresLostStudentsOnlyWhenWatched()
     {
         var h = Play.Launch();
         h.Round("猫");
@@ -222,7 +222,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J18_BackReturnsToTheTitleAndAsksForAReviewOnTheTenth()
+    public void BackReturnsToTheTitleAndAsksForAReviewOnTheTenth()
     {
         string prefs = Play.NewPrefs();
         File.WriteAllText(prefs, "ReviewCountKey=10\n");
@@ -245,7 +245,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J21_RarePrincipalKeywordTransformsThePrincipal()
+    public void RarePrincipalKeywordTransformsThePrincipal()
     {
         var h = Play.Launch();
         h.Go("サンタクロース");
@@ -264,7 +264,7 @@ public class RoundJobTests : PlayTests
     }
 
     [Fact]
-    public void J22_CreatorsNameUnlocksTheCollection()
+    public void CreatorsNameUnlocksTheCollection()
     {
         var h = Play.Launch();
         Assert.False(h.Find("TortelioTitleBtn").activeSelf);

@@ -3,13 +3,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs reached from the title screen (JOBS.md J1-J7, J23-J25).</summary>
+/// <summary>Jobs reached from the title screen.</summary>
 public class TitleJobTests : PlayTests
 {
     static readonly string[] TitleButtons = { "BtnTitleStart", "BtnTitleHelp", "BtnTitleSetting", "BtnTitleZukan", "BtnTitleRanking" };
 
     [Fact]
-    public void J1_LaunchShowsTheTitle()
+    public void LaunchShowsTheTitle()
     {
         var h = Play.Launch();
         Assert.Equal("校長オブ・ザ・校長", Stc.kochoRankAry[15]);
@@ -31,7 +31,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J2_TitleVoiceShakesTheLogoAndTheSecretOrderShowsDebug()
+    public void TitleVoiceShakesTheLogoAndTheSecretOrderShowsDebug()
     {
         var h = Play.Launch();
         var logo = h.Find("TitleLogo").transform;
@@ -54,7 +54,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J3_FastForwardTurnsTheCameraFasterWhileHeld()
+    public void FastForwardTurnsTheCameraFasterWhileHeld()
     {
         var h = Play.Launch();
         Assert.True(h.Hold("FFBtn"));
@@ -71,7 +71,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J4_HelpSwingsTheCameraUpAndBack()
+    public void HelpSwingsTheCameraUpAndBack()
     {
         var h = Play.Launch();
         Assert.True(h.Tap("BtnTitleHelp"));
@@ -90,7 +90,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J5_MusicChoicePlaysSavesAndMutesTheNextTitleCall()
+    public void MusicChoicePlaysSavesAndMutesTheNextTitleCall()
     {
         string prefs = Play.NewPrefs();
         var h = Play.Launch(prefs: prefs);
@@ -118,7 +118,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J6_RankingListsTheBestRoundsAndDeletesThem()
+    public void RankingListsTheBestRoundsAndDeletesThem()
     {
         var h = Play.Launch();
         Assert.True(h.Tap("BtnTitleRanking"));
@@ -154,7 +154,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J7_MenuSlidesInAndBackRestoresTheTitle()
+    public void MenuSlidesInAndBackRestoresTheTitle()
     {
         var h = Play.Launch();
         h.Menu();
@@ -183,7 +183,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J23_AdsShowTheWallAdInterstitialAndRewardVideo()
+    public void AdsShowTheWallAdInterstitialAndRewardVideo()
     {
         var h = Play.Launch();
         Assert.True(h.Tap("GameBtn"));
@@ -203,7 +203,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J24_DeveloperPageOpensTheStorePage()
+    public void DeveloperPageOpensTheStorePage()
     {
         var h = Play.Launch();
         Assert.True(h.Tap("BtnTitleHelp"));
@@ -220,7 +220,7 @@ public class TitleJobTests : PlayTests
     }
 
     [Fact]
-    public void J25_DebugCameraLoopsAndOverlayKeepsTenLines()
+    public void DebugCameraLoopsAndOverlayKeepsTenLines()
     {
         var h = Play.Launch();
         h.ShowDebug();

@@ -2,11 +2,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The collection book (JOBS.md J19, J20).</summary>
+/// <summary>The collection book.</summary>
 public class ZukanJobTests : PlayTests
 {
     [Fact]
-    public void J19_BookShowsEarnedRanksAndTheRareCarousels()
+    public void BookShowsEarnedRanksAndTheRareCarousels()
     {
         var h = Play.Launch();
         h.Round("宿題");
@@ -42,7 +42,7 @@ public class ZukanJobTests : PlayTests
     }
 
     [Fact]
-    public void J20_RarePrincipalHintShowsAfterTheVideo()
+    public void RarePrincipalHintShowsAfterTheVideo()
     {
         var h = Play.Launch();
         h.Wait(30);
