@@ -48,11 +48,11 @@ public class PlaySet110Obj : MonoBehaviour
             rareSetoObjCs.ActiveTrue(Stc.rareSetoNo);
         }
         Stc.setoSetKey = 0;
-        Stc.flag1 = false;//click
-        Stc.flag2 = false;//menuset off_key
-        Stc.flag3 = false;//AUI
-        Stc.flag4 = false;//Pープ・press
-        Stc.flag5 = false;//loop key
+        Stc.boxCotenCheckFlag = false;
+        Stc.boxCotenAnimeFlag = false;
+        Stc.boxStartFlag = false;
+        Stc.boxKekkaFlag = false;
+        Stc.boxEndFlag = false;
         Stc.setoSetKey = 1;//press on
     }
 

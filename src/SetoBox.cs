@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Relays each setoSetKey phase to all 600 SetoBoxNum scripts once, using Stc.flag1..flag5 as
-/// one-shot latches that other code must clear.
+/// Relays each setoSetKey phase to all 600 SetoBoxNum scripts once, using the Stc.box...Flag
+/// fields as one-shot latches that other code must clear.
 /// </summary>
 public class SetoBox : MonoBehaviour {
 	public SetoBoxNum[] sbnCsAry=new SetoBoxNum[600];
@@ -16,13 +16,13 @@ public class SetoBox : MonoBehaviour {
 
 		// The nearest-object check (7) is sent before the fall animation (8) so backPosObjNo is
 		// settled first.
-		if(Stc.cotenObjCheckFlag&&Stc.flag1==false){
-			Stc.flag1=true;
+		if(Stc.cotenObjCheckFlag&&Stc.boxCotenCheckFlag==false){
+			Stc.boxCotenCheckFlag=true;
 			ForSetoBoxNum(7);
 		}
 
-		if(Stc.cotenAnimeFlag&&Stc.flag2==false){
-			Stc.flag2=true;
+		if(Stc.cotenAnimeFlag&&Stc.boxCotenAnimeFlag==false){
+			Stc.boxCotenAnimeFlag=true;
 			ForSetoBoxNum(8);
 		}
 
@@ -30,14 +30,14 @@ public class SetoBox : MonoBehaviour {
 			return;
 		}
 
-		if(Stc.setoSetKey==1&&Stc.flag3==false){
-			Stc.flag3=true;
+		if(Stc.setoSetKey==1&&Stc.boxStartFlag==false){
+			Stc.boxStartFlag=true;
 			ForSetoBoxNum(1);
-		}else if(Stc.setoSetKey==2&&Stc.flag4==false){
-			Stc.flag4=true;
+		}else if(Stc.setoSetKey==2&&Stc.boxKekkaFlag==false){
+			Stc.boxKekkaFlag=true;
 			ForSetoBoxNum(2);
-		}else if(Stc.setoSetKey==3&&Stc.flag5==false){
-			Stc.flag5=true;
+		}else if(Stc.setoSetKey==3&&Stc.boxEndFlag==false){
+			Stc.boxEndFlag=true;
 			ForSetoBoxNum(3);
 		}
 	}

@@ -22,7 +22,7 @@ public class Stc : MonoBehaviour {
     void Start(){
         PlusButton = new AN_PlusButton();
         // Keeps the screen awake during long speeches where the player may not touch it.
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         // Eleven speech lines; index i pairs with serifuFrameAry[i], so both arrays must keep the
         // same length and order.
@@ -75,8 +75,8 @@ public class Stc : MonoBehaviour {
         kochoRankAry[14] = "神の校長";
         kochoRankAry[15] = "校長オブ・ザ・校長";
 
-        // Rank thresholds must stay ascending and start at 0 so every score maps to a rank. For
-        // example 250000 falls between 240000 and 280000, giving rank 5.
+        // Rank thresholds must stay ascending and start at 0 so every positive score maps to a
+        // rank. For example 250000 falls between 240000 and 280000, giving rank 5.
         rankScoreAry[0] = 0;
         rankScoreAry[1] = 20000;
         rankScoreAry[2] = 80000;
@@ -94,7 +94,7 @@ public class Stc : MonoBehaviour {
         rankScoreAry[14] = 600000;
         rankScoreAry[15] = 640000;
 
-        // The first iOS URL is overwritten three lines below, so only the second form is ever
+        // The first iOS URL is overwritten a few lines below, so only the second form is ever
         // used.
         url_Review_iOS = "itms-apps://itunes.apple.com/WebObjects/MZStore.woa/wa/viewContentsUserReviews?type=Purple+Software&id={" + iOS_AppID + "}";
         // Both review URLs are built from the fields below in Start, so TitleBackAd must not open
@@ -147,11 +147,11 @@ public class Stc : MonoBehaviour {
     public static bool zogenFlag = false;
     public static bool zogenFirstFlag = false;
     public static bool muzogenFlag = false;
-    public static bool flag1 = false;
-    public static bool flag2 = false;
-    public static bool flag3 = false;
-    public static bool flag4 = false;
-    public static bool flag5 = false;
+    public static bool boxCotenCheckFlag = false;
+    public static bool boxCotenAnimeFlag = false;
+    public static bool boxStartFlag = false;
+    public static bool boxKekkaFlag = false;
+    public static bool boxEndFlag = false;
     /// <summary>
     /// While true, SaveLoad is skipped during the explanation screens.
     /// </summary>
@@ -282,7 +282,7 @@ public class Stc : MonoBehaviour {
     public static int ani260No = 0;
     public static int ani270No = 0;
     public static int ani280No = 0;
-    //全滅爆発时间表示栏///
+    //全滅爆発時間表示欄///
         public static string[] scoAryA = new string[] {"-", "-", "-", "-"};
         public static int[] scoAryB = new int[] {0, 0, 0, 0};
         public static int[] scoAryC = new int[] {0, 0, 0, 0};
