@@ -78,9 +78,9 @@ public class BtnSkyView : MonoBehaviour {
         {
             // Stored BGM flag 1 to 3 maps to button index 0 to 2; 9 is passed through and mapped
             // to index 3 by SoundBtnImageChenge.
-            int num = Stc.soundBgmFlag;
-            if (num == 9) { } else { num--; }
-            SoundBtnImageChenge(num);
+            int btnNo = Stc.soundBgmFlag;
+            if (btnNo == 9) { } else { btnNo--; }
+            SoundBtnImageChenge(btnNo);
         }
         else if (subMode == 2)
         {

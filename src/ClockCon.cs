@@ -6,7 +6,7 @@ public class ClockCon : MonoBehaviour {
 
     public void ClockSet(float hour,float min)
     {
-        // Hour hand turns 30 degrees an hour plus 0.5 a minute, counter-clockwise being negative;
+        // Hour hand turns 30 degrees an hour plus 0.5 a minute, clockwise so negative;
         // the +180 and -240 fixed offsets align it with the sprite. At 3:00, -90 + 180 - 240 =
         // -150.
         float dgA=((hour*-30.0f)+180)-240-(min*0.5f);
