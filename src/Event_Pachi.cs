@@ -31,8 +31,8 @@ public class Event_Pachi : MonoBehaviour
 
 	private void MoveInUpdate(float value)
 	{
-		// The value runs from 0 to 7, so the objects turn on from index 5 down to 0, one per
-		// second of the 2 second tween; at 6 and above nothing changes, and objects stay on until
+		// The value runs from 0 to 7 over 2 seconds, so the objects turn on from index 5 down to 0,
+		// one every 2/7 of a second; at 6 and above nothing changes, and objects stay on until
 		// MoveStop.
 		if (value >= 6f)
 		{

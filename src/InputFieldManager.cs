@@ -190,15 +190,15 @@ public class InputFieldManager : MonoBehaviour
 
         if (inputText.text.Length > 0)
 	    {
-	        int j = 0;
+	        int spaceCnt = 0;
 	        for (int i=0; i < inputText.text.Length; i++)
 	        {
 	            if (Char.IsWhiteSpace(inputText.text,i))
 	            {
-	                j++;
+	                spaceCnt++;
 	            }
 	        }
-	        if (j == inputText.text.Length)
+	        if (spaceCnt == inputText.text.Length)
 	        {
 	            checkNo = 1;
 	        }
@@ -250,9 +250,8 @@ public class InputFieldManager : MonoBehaviour
 
     private int utr8test()
     {
-        string inputText1 = inputText.text;
         // The hex form also stays in Stc.utf8Text as a side effect.
-        byte[] utf8 = System.Text.Encoding.UTF8.GetBytes(inputText1);
+        byte[] utf8 = System.Text.Encoding.UTF8.GetBytes(inputText.text);
         Stc.utf8Text = BitConverter.ToString(utf8);
 
         int startn;

@@ -21,13 +21,13 @@ public class LogoMove : MonoBehaviour
 
         iTween.ScaleTo(this.gameObject, iTween.Hash("x", 1, "y", 1, "islocal", true, "time", 0.6f, "delay", tmDelay, "easetype", iTween.EaseType.easeOutBounce));
         iTween.ValueTo(this.gameObject, iTween.Hash("from", 0, "to", 1, "time", 0.2f, "delay", tmDelay, "easetype", iTween.EaseType.linear, "onupdate", "StartUpdate", "onupdatetarget", this.gameObject));
-        // 0.2 s matches tmDelay, so the sound starts with the animation.
-        Invoke("SoundPlay", 0.2f);
+        // Waits tmDelay, so the sound starts with the animation.
+        Invoke("SoundPlay", tmDelay);
     }
 
     void StartUpdate(float value)
     {
-        thisImage.color = new Color(1f, 1f, 1f, (float)value);
+        thisImage.color = new Color(1f, 1f, 1f, value);
     }
 
     void SoundPlay()

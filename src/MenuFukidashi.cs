@@ -9,7 +9,7 @@ public class MenuFukidashi : MonoBehaviour {
 
 	RectTransform thisRect;
 	public Text errorText;
-	private int hintError;
+	private int lastHintNo;
 	/// <summary>
 	/// Holds exactly 110 hints, indices 0 to 109, filled once by MakeHintoAry; every slot must be
 	/// set or HintoFukidashiIn can show a null text.
@@ -68,17 +68,17 @@ public class MenuFukidashi : MonoBehaviour {
 		gameObject.SetActive(true);
 		iTween.Stop (gameObject);
 		// The int overload of Random.Range excludes the upper bound, so this yields 0 to 109.
-		int value = Random.Range(0,hintAry.Length);
+		int hintNo = Random.Range(0,hintAry.Length);
 		// Avoids repeating the previous hint by stepping to the next index, wrapping 109 to 0.
-		// hintError starts at 0, so index 0 is skipped on the first call too.
-		if (value == hintError){
-			value++;
-			if (value >= hintAry.Length){
-				value = 0;
+		// lastHintNo starts at 0, so index 0 is skipped on the first call too.
+		if (hintNo == lastHintNo){
+			hintNo++;
+			if (hintNo >= hintAry.Length){
+				hintNo = 0;
 			}
 		}
-		hintError = value;
-		errorText.text = hintAry [value];
+		lastHintNo = hintNo;
+		errorText.text = hintAry [hintNo];
 		// Dark grey tells hints apart from the red error messages.
 		errorText.color = new Color (0.2f, 0.2f, 0.2f, 1);
 

@@ -230,7 +230,7 @@ public class PlayAnimeCon : MonoBehaviour {
 	}
 
 //==============================================================
-//レア折戸
+//レア生徒男子
 //==============================================================
 	public	void	AnimeRotationRareSetoDanshi(
 						float	ppx,
@@ -275,7 +275,7 @@ public class PlayAnimeCon : MonoBehaviour {
 	}
 
 //==============================================================
-//レア女囚
+//レア生徒女子
 //==============================================================
 	public	void	AnimeRotationRareSetoJyoshi(
 						float	ppx,

@@ -55,7 +55,7 @@ public class PlayFukidashiA : MonoBehaviour {
 		// after that the line at index 10 keeps repeating.
 		serifuText.text			=	Stc.serifuAry[Stc.serifuNo];
 
-		thisRect.sizeDelta		=	new Vector2( (float)Stc.serifuFrameAry[Stc.serifuNo], 96.0f );
+		thisRect.sizeDelta		=	new Vector2( Stc.serifuFrameAry[Stc.serifuNo], 96.0f );
 		Stc.serifuNo++;
 		if( Stc.serifuNo > 10  ) 					{ Stc.serifuNo = 10; }
 		// Scale is set to zero in the onstart callback so the bubble grows from nothing even when
@@ -65,7 +65,7 @@ public class PlayFukidashiA : MonoBehaviour {
 
 	void	MoveInEnd() {
 
-		// A take of 1 shows one more line after 1.2 seconds; 0 ends the sequence.
+		// A take of 1 shows one more line after 1.2 seconds (at once in scene 230); 0 ends the sequence.
 		if( take == 1 ) {
 
 			take--;
