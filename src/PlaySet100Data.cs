@@ -70,20 +70,20 @@ public class PlaySet100Data : MonoBehaviour {
         TORTELIO_Manager.tortelioModeCopy = TORTELIO_Manager.tortelioMode;
         bug100fBool = false;
         //
-        int num = 0;
+        int ofs = 0;
         // Every read below uses a fixed offset into the 600-digit string, so the same topic always
         // yields the same result.
-        int n1 = int.Parse(Stc.nowNumText.Substring(num + 0, 1));
-        int n2 = int.Parse(Stc.nowNumText.Substring(num + 1, 1));
-        int n3 = int.Parse(Stc.nowNumText.Substring(num + 2, 1));
+        int n1 = int.Parse(Stc.nowNumText.Substring(ofs + 0, 1));
+        int n2 = int.Parse(Stc.nowNumText.Substring(ofs + 1, 1));
+        int n3 = int.Parse(Stc.nowNumText.Substring(ofs + 2, 1));
         tokuInt = n1;
-        int n4 = int.Parse(Stc.nowNumText.Substring(num + 3, 1));
+        int n4 = int.Parse(Stc.nowNumText.Substring(ofs + 3, 1));
         // 4 digits sum to at most 36, so 0 here needs a sum of 0 or 20; e.g. 5+5+5+5 = 20 gives 0.
         int setoInt = (n1 + n2 + n3 + n4) % 20;
         if (setoInt == 0)
         {
-            int n5 = int.Parse(Stc.nowNumText.Substring(num + 4, 1));
-            int n6 = int.Parse(Stc.nowNumText.Substring(num + 5, 1));
+            int n5 = int.Parse(Stc.nowNumText.Substring(ofs + 4, 1));
+            int n6 = int.Parse(Stc.nowNumText.Substring(ofs + 5, 1));
             int setoP = (n5 + n6) % 10;
             if (setoP == 0)
             {
@@ -95,14 +95,14 @@ public class PlaySet100Data : MonoBehaviour {
         // "7" = 77.
         if (!bug100fBool)
         {
-            int n7 = int.Parse(Stc.nowNumText.Substring(num + 6, 1));
-            int n8 = int.Parse(Stc.nowNumText.Substring(num + 7, 1));
+            int n7 = int.Parse(Stc.nowNumText.Substring(ofs + 6, 1));
+            int n8 = int.Parse(Stc.nowNumText.Substring(ofs + 7, 1));
             int dnInt1 = (n7 + n8) % 10;
-            int n9 = int.Parse(Stc.nowNumText.Substring(num + 8, 1));
-            int n10 = int.Parse(Stc.nowNumText.Substring(num + 9, 1));
+            int n9 = int.Parse(Stc.nowNumText.Substring(ofs + 8, 1));
+            int n10 = int.Parse(Stc.nowNumText.Substring(ofs + 9, 1));
             int dnInt2 = (n9 + n10) % 10;
-            string a = dnInt1.ToString() + dnInt2.ToString();
-            Stc.seizonritsu = int.Parse(a);
+            string dnStr = dnInt1.ToString() + dnInt2.ToString();
+            Stc.seizonritsu = int.Parse(dnStr);
         }
         // Exact-match lists override the digit result; the all-dead list is checked second, so it
         // wins if a topic is in both.
@@ -137,8 +137,8 @@ public class PlaySet100Data : MonoBehaviour {
         // Scales setoTotal by the rate and floors it; e.g. 37 * 0.77 = 28.49 gives 28.
         Stc.setoIki = Mathf.FloorToInt(Stc.setoTotal * (Stc.seizonritsu * 0.01f));
         ////notime
-        Stc.nowHour = int.Parse(Stc.nowNumText.Substring(num + 10, 3)) % 13;
-        Stc.nowMin = int.Parse(Stc.nowNumText.Substring(num + 13, 3)) % 60;
+        Stc.nowHour = int.Parse(Stc.nowNumText.Substring(ofs + 10, 3)) % 13;
+        Stc.nowMin = int.Parse(Stc.nowNumText.Substring(ofs + 13, 3)) % 60;
         if (Stc.nowHour == 0 && Stc.nowMin == 0)
         {
             Stc.nowMin = 1;
@@ -148,24 +148,24 @@ public class PlaySet100Data : MonoBehaviour {
         Stc.bonusSetoFlag = false;
         Stc.bonusKochoFlag = false;
         //瀬音レア
-        int n11 = int.Parse(Stc.nowNumText.Substring(num + 16, 1));
+        int n11 = int.Parse(Stc.nowNumText.Substring(ofs + 16, 1));
         // Digit below 2, so about 2 in 10 topics get a rare entry; rareSetoMax must be above 0 for
         // the modulo.
         if (n11 < setoRareChance)
         {
             Stc.bonusSetoFlag = true;
-            Stc.rareSetoNo = int.Parse(Stc.nowNumText.Substring(num + 17, 3)) % Stc.rareSetoMax;
+            Stc.rareSetoNo = int.Parse(Stc.nowNumText.Substring(ofs + 17, 3)) % Stc.rareSetoMax;
         }
         //
         Stc.setoPlus = 0;
-        int n12 = int.Parse(Stc.nowNumText.Substring(num + 20, 1));
+        int n12 = int.Parse(Stc.nowNumText.Substring(ofs + 20, 1));
         // Digit + 1 mod 10 below 8 passes for every digit except 7 and 8.
         int gnInt1 = (n12 + 1) % 10;
         if (gnInt1 < zogenChance)
         {
             Stc.zogenFlag = true;
-            int n13 = int.Parse(Stc.nowNumText.Substring(num + 21, 1));
-            int n14 = int.Parse(Stc.nowNumText.Substring(num + 22, 1));
+            int n13 = int.Parse(Stc.nowNumText.Substring(ofs + 21, 1));
+            int n14 = int.Parse(Stc.nowNumText.Substring(ofs + 22, 1));
             int gnInt2 = (n13 + n14) % 10;
             // A change of 0 is bumped to 10, so the change is always 1..10.
             if (gnInt2 == 0)
@@ -212,7 +212,7 @@ public class PlaySet100Data : MonoBehaviour {
             Stc.danshiAry[i] = 0;
         }
         //Background
-        int n15 = int.Parse(Stc.nowNumText.Substring(num + 27, 1));
+        int n15 = int.Parse(Stc.nowNumText.Substring(ofs + 27, 1));
         int bkInt1 = n15 % 2;
         Stc.bkPosX = -9.3f;　//left
         if (bkInt1 == 1)
@@ -221,7 +221,7 @@ public class PlaySet100Data : MonoBehaviour {
         }
         //Background
         //Cotenn.left side
-        int n16 = int.Parse(Stc.nowNumText.Substring(num + 28, 1));
+        int n16 = int.Parse(Stc.nowNumText.Substring(ofs + 28, 1));
         Stc.cotenNo = 0;
         if (n16 < 4)//40％がレジ
         {
@@ -229,21 +229,21 @@ public class PlaySet100Data : MonoBehaviour {
         }
         //Cotenn.left side
         //Serifu
-        int n17 = int.Parse(Stc.nowNumText.Substring(num + 39, 1)) % 10;
+        int n17 = int.Parse(Stc.nowNumText.Substring(ofs + 39, 1)) % 10;
         if (n17 < kochoSerifuChance)
         {
-            Stc.serifuAry[0] = Stc.serifuPt0Ary[int.Parse(Stc.nowNumText.Substring(num + 29, 1)) % 10];
-            Stc.serifuAry[1] = Stc.serifuPt1Ary[int.Parse(Stc.nowNumText.Substring(num + 30, 1)) % 10];
-            Stc.serifuAry[2] = Stc.serifuPt2Ary[int.Parse(Stc.nowNumText.Substring(num + 31, 1)) % 10];
-            Stc.serifuAry[3] = Stc.serifuPt3Ary[int.Parse(Stc.nowNumText.Substring(num + 32, 1)) % 10];
-            Stc.serifuAry[4] = Stc.serifuPt4Ary[int.Parse(Stc.nowNumText.Substring(num + 33, 1)) % 10];
+            Stc.serifuAry[0] = Stc.serifuPt0Ary[int.Parse(Stc.nowNumText.Substring(ofs + 29, 1)) % 10];
+            Stc.serifuAry[1] = Stc.serifuPt1Ary[int.Parse(Stc.nowNumText.Substring(ofs + 30, 1)) % 10];
+            Stc.serifuAry[2] = Stc.serifuPt2Ary[int.Parse(Stc.nowNumText.Substring(ofs + 31, 1)) % 10];
+            Stc.serifuAry[3] = Stc.serifuPt3Ary[int.Parse(Stc.nowNumText.Substring(ofs + 32, 1)) % 10];
+            Stc.serifuAry[4] = Stc.serifuPt4Ary[int.Parse(Stc.nowNumText.Substring(ofs + 33, 1)) % 10];
             // Lines 5 and 6 share one digit so they always come as a matched pair; every pattern
             // array needs at least 10 entries.
-            int booInt = int.Parse(Stc.nowNumText.Substring(num + 34, 1)) % 10;
+            int booInt = int.Parse(Stc.nowNumText.Substring(ofs + 34, 1)) % 10;
             Stc.serifuAry[5] = Stc.serifuPt5Ary[booInt];
             Stc.serifuAry[6] = Stc.serifuPt6Ary[booInt];
-            Stc.serifuAry[7] = Stc.serifuPt7Ary[int.Parse(Stc.nowNumText.Substring(num + 35, 1)) % 10];
-            Stc.serifuAry[8] = Stc.serifuPt8Ary[int.Parse(Stc.nowNumText.Substring(num + 36, 1)) % 10];
+            Stc.serifuAry[7] = Stc.serifuPt7Ary[int.Parse(Stc.nowNumText.Substring(ofs + 35, 1)) % 10];
+            Stc.serifuAry[8] = Stc.serifuPt8Ary[int.Parse(Stc.nowNumText.Substring(ofs + 36, 1)) % 10];
         }
         // Lines 0..8 are only set when the chance passes; otherwise they keep whatever they held
         // before.
@@ -254,14 +254,14 @@ public class PlaySet100Data : MonoBehaviour {
         }
         //Serifu
         //Ani
-        Stc.ani200No = int.Parse(Stc.nowNumText.Substring(num + 37, 1));
-        Stc.ani210No = int.Parse(Stc.nowNumText.Substring(num + 38, 1));
-        Stc.ani220No = int.Parse(Stc.nowNumText.Substring(num + 39, 1));
-        Stc.ani240No = int.Parse(Stc.nowNumText.Substring(num + 41, 1));
-        Stc.ani250No = int.Parse(Stc.nowNumText.Substring(num + 42, 1));
+        Stc.ani200No = int.Parse(Stc.nowNumText.Substring(ofs + 37, 1));
+        Stc.ani210No = int.Parse(Stc.nowNumText.Substring(ofs + 38, 1));
+        Stc.ani220No = int.Parse(Stc.nowNumText.Substring(ofs + 39, 1));
+        Stc.ani240No = int.Parse(Stc.nowNumText.Substring(ofs + 41, 1));
+        Stc.ani250No = int.Parse(Stc.nowNumText.Substring(ofs + 42, 1));
         //Ani
         //TENKI
-        int n18 = int.Parse(Stc.nowNumText.Substring(num + 46, 1)) % 10;
+        int n18 = int.Parse(Stc.nowNumText.Substring(ofs + 46, 1)) % 10;
         Stc.tenki = 0;//晴れ
         // Digit 0 or 5..9 gives clear, 1..2 cloudy, 3..4 rain: 50/20/30 in 10.
         if (n18 == 1 || n18 == 2)
@@ -273,8 +273,8 @@ public class PlaySet100Data : MonoBehaviour {
             Stc.tenki = 2;//雨
         }
         //Event KEY
-        string _s1 = Stc.nowNumText.Substring(num + 47, 1);
-        string _s2 = Stc.nowNumText.Substring(num + 48, 2);
+        string _s1 = Stc.nowNumText.Substring(ofs + 47, 1);
+        string _s2 = Stc.nowNumText.Substring(ofs + 48, 2);
         string _s3 = _s1 + _s2;
         // Three digits joined give 0..999, mod 8 gives 0..7; a rare entry clears the event so the
         // two never play together.
@@ -299,17 +299,17 @@ public class PlaySet100Data : MonoBehaviour {
         byte[] utf8 = Encoding.UTF8.GetBytes(setoText);
 
         // BitConverter gives "E4-B8-..." so only 0-9, A-F and '-' reach MakeNum.
-        string result = System.BitConverter.ToString(utf8);
+        string hexText = System.BitConverter.ToString(utf8);
         //MASTER
-        for (int i = 0; i < result.Length; i++)
+        for (int i = 0; i < hexText.Length; i++)
         {
-            string MastetText = result.Substring(i, 1);
+            string MastetText = hexText.Substring(i, 1);
             int newInt = MakeNum(MastetText);
             numText += newInt.ToString();
         }
 
         // Doubling never ends on an empty string, so the topic must not be empty; the appended
-        // ending keeps the input non-empty.
+        // ending can itself be empty and does not guard against that.
         while (numText.Length < txm)
         {
             numText += numText;

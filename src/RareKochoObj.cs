@@ -69,7 +69,7 @@ public class RareKochoObj : MonoBehaviour {
 		zukanKochoGetAry[Stc.rareKochoNo] = 1;
 
 		// Placed where the principal stands: the clone is parented here at the local origin.
-		activeObj = (GameObject)Instantiate(rareKochoAry[Stc.rareKochoNo]);
+		activeObj = Instantiate(rareKochoAry[Stc.rareKochoNo]);
 		activeObj.transform.parent = this.transform;
 		activeObj.transform.localPosition = new Vector3(0, 0, 0);
 		activeObj.transform.localEulerAngles = new Vector3(0, 0, 0);

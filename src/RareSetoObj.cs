@@ -49,19 +49,18 @@ public class RareSetoObj : MonoBehaviour {
 		nameText.text = rareSetoNameAry[value];
 		zukanSetoGetAry[value] = 1;
 
-		float posY = -4.2f;
+		float posX = -4.2f;
 		// Indices 1, 3 and 8 take a different x and raise bonusSetoSexFlag, which ObjectSyoki
 		// clears on reset.
 		if(value == 1 || value == 3 || value == 8){
-			posY = -2.9f;
+			posX = -2.9f;
 			Stc.bonusSetoSexFlag = true;
 		}
-		// The value is named posY but is written to the x coordinate.
-		this.transform.position = new Vector3(posY, this.transform.position.y, this.transform.position.z);
+		this.transform.position = new Vector3(posX, this.transform.position.y, this.transform.position.z);
 
 		// value must lie within rareSetoAry; the clone is parented here and reset to the local
 		// origin.
-		activeObj = (GameObject)Instantiate(rareSetoAry[value]);
+		activeObj = Instantiate(rareSetoAry[value]);
 		activeObj.transform.parent = this.transform;
 		
 		activeObj.transform.localPosition = new Vector3(0, 0, 0);

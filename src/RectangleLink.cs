@@ -4,8 +4,8 @@ public class RectangleLink : MonoBehaviour {
 
 
 	/// <summary>
-	/// The editor only logs; Android opens the Play page, and every other platform opens the App
-	/// Store page.
+	/// The Windows editor only logs; Android opens the Play page, and every other platform opens
+	/// the App Store page.
 	/// </summary>
 	public void PushLinkButton () {
 		//--OSごとのリンク--

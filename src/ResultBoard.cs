@@ -343,7 +343,7 @@ public class ResultBoard : MonoBehaviour {
 
 		Invoke("NoTouchActiveFalse", 0.3f);
 		
-		//--BGMをやめる--
+		//--BGMを戻す--
 		if(Stc.soundBgmFlag == 1){
 			sound200.FadePlay(1, 3);
 		}
@@ -455,7 +455,7 @@ public class ResultBoard : MonoBehaviour {
 	public void DateSyoki () {
 		camRotFlagNo = 0;
 		
-		//--ダンジョンの会話をコピー--
+		//--会話を初期値に戻す--
 		Stc.setoSetKey = 3;
 		Stc.serifuAry[0] = "おはよう";
 		Stc.serifuAry[1] = " 生徒の皆さん。";
