@@ -17,7 +17,7 @@ public class ScoreMas : MonoBehaviour {
 		
 		
 		//--ストップ数値を出す--
-		Stc.scoreStoper = 600 * Stc.scoreNumIki + 779 * Stc.scoreNumTime + Stc.scoreNumBonus;
+		Stc.scoreStoper = Stc.setoTotalCeil * Stc.scoreNumIki + 779 * Stc.scoreNumTime + Stc.scoreNumBonus;
 
 		//--制限オーバーしていた場合--
 		if(Stc.nowScore > Stc.scoreStoper){

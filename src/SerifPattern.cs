@@ -18,8 +18,8 @@ public class SerifPattern : MonoBehaviour {
 		Stc.serifuPt0Ary[8]="どうも";
 		Stc.serifuPt0Ary[9]="おはよう";
 
-		// Entries that start with a space are meant to follow the previous part directly when the
-		// speech is joined.
+		// Entries that start with a space are meant to follow on from the previous part of the
+		// speech.
 		Stc.serifuPt1Ary[0]=" 生徒の皆さん。";
 		Stc.serifuPt1Ary[1]=" 生徒の皆さん。";
 		Stc.serifuPt1Ary[2]=" 生徒の皆さん。";
@@ -122,8 +122,8 @@ public class SerifPattern : MonoBehaviour {
 		bool fixFlag=false;
 		int fixValue=9;
 
-		// Copies one column across all nine tables, e.g. fixValue 9 gives "どうも"-style opening
-		// through part 8 index 9, and overwrites whatever serifuAry held.
+		// Copies entry fixValue of each of the nine tables into serifuAry[0..8], e.g. fixValue 9
+		// gives the opening "おはよう", and overwrites whatever serifuAry held.
 		if(fixFlag==true){
 			Stc.serifuAry[0]=Stc.serifuPt0Ary[fixValue];
 			Stc.serifuAry[1]=Stc.serifuPt1Ary[fixValue];

@@ -32,14 +32,14 @@ public class SetoPlus : MonoBehaviour {
 		if(Stc.setoPlus<0){
 			dispStr= Stc.setoPlus.ToString();
 			// Negated so the loss text and group count are positive, e.g. -3 gives "3人減りました".
-			int numTest=Stc.setoPlus*-1;
-			dispStrB= numTest.ToString()+"人減りました";
+			int minusNum=Stc.setoPlus*-1;
+			dispStrB= minusNum.ToString()+"人減りました";
 
 			numTextOut.effectColor=new Color(0.75f, 0.01f, 0.09f, 1f);
 			plusText.color=new Color(0.75f, 0.01f, 0.09f, 1f);
  		
 			SetoGroupB.SetActive(true);
-			psgBCs.SetoActive(numTest);
+			psgBCs.SetoActive(minusNum);
 
 		}else{
 			// Zero takes this branch and shows "+0".

@@ -7,8 +7,8 @@ public class SoundSelect : MonoBehaviour {
 	public MyAudio[] soundAry=new MyAudio[3];
 
 	/// <summary>
-	/// soundBgmFlag holds the track index plus one, so 0 never matches a track; 9 is stored for a
-	/// value with no track.
+	/// soundBgmFlag holds the track index plus one, so 0 never matches a track; value 9 stores 9,
+	/// meaning no track.
 	/// </summary>
 	public void SoundSelectIn(int value){
 

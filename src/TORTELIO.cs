@@ -24,7 +24,7 @@ public class TORTELIO_Node : MonoBehaviour
         // The node index comes from three digits at offset 10 of the GameObject name, so every
         // node object must be named with a ten-character prefix followed by a zero-padded number;
         // a shorter or non-numeric name throws here.
-        int i = int.Parse(this.gameObject.name.Substring(10,3));
+        int nodeNo = int.Parse(this.gameObject.name.Substring(10,3));
         if(value == 0)
         {
             for(int n = 0; n < this.nodeImage.Length; n++)
@@ -37,7 +37,7 @@ public class TORTELIO_Node : MonoBehaviour
                 }
                 // A zero in the flag array marks an empty slot: the link button is hidden and the
                 // label is reset to full scale at the origin.
-                if(TORTELIO_Manager.tortelioCmpAry[(i * 2) + n] == 0)
+                if(TORTELIO_Manager.tortelioCmpAry[(nodeNo * 2) + n] == 0)
                 {
                     this.nodeYtBtn[n].SetActive(false);
                     this.nodeImage[n].sprite = this.nodeSprite[0];
@@ -48,7 +48,7 @@ public class TORTELIO_Node : MonoBehaviour
                 else
                 {
                     this.nodeImage[n].sprite = this.nodeSprite[1];
-                    this.nodeText[n].text = TORTELIO_Manager.tortelioNameAry[(i * 2) + n];
+                    this.nodeText[n].text = TORTELIO_Manager.tortelioNameAry[(nodeNo * 2) + n];
 
                     float scaleX = 1f;
                     float posX = 0f;
@@ -71,7 +71,7 @@ public class TORTELIO_Node : MonoBehaviour
                         // The link button is told its slot and which list it belongs to, so a
                         // press later opens the URL from the same array the name was taken from.
                         this.nodeYtBtn[n].SetActive(true);
-                        this.tortelioYtBtnCs[n].ModeNoSet((i * 2) + n, 0);
+                        this.tortelioYtBtnCs[n].ModeNoSet((nodeNo * 2) + n, 0);
 
                         // The label shifts 22 units left to leave room for the button and is
                         // squeezed from 11 characters up; a 12-character name is drawn at 85%
@@ -110,7 +110,7 @@ public class TORTELIO_Node : MonoBehaviour
                 }
                 // Same layout as the unsorted branch, but every array read here must be the sorted
                 // one so the names, flags and URLs stay in step.
-                if(TORTELIO_Manager.tortelioGetArySort[(i * 2) + n] == 0)
+                if(TORTELIO_Manager.tortelioGetArySort[(nodeNo * 2) + n] == 0)
                 {
                     this.nodeYtBtn[n].SetActive(false);
                     this.nodeImage[n].sprite = this.nodeSprite[0];
@@ -121,7 +121,7 @@ public class TORTELIO_Node : MonoBehaviour
                 else
                 {
                     this.nodeImage[n].sprite = this.nodeSprite[1];
-                    this.nodeText[n].text = TORTELIO_Manager.tortelioNameArySort[(i * 2) + n];
+                    this.nodeText[n].text = TORTELIO_Manager.tortelioNameArySort[(nodeNo * 2) + n];
 
                     float scaleX = 1f;
                     float posX = 0f;
@@ -140,7 +140,7 @@ public class TORTELIO_Node : MonoBehaviour
                     else
                     {
                         this.nodeYtBtn[n].SetActive(true);
-                        this.tortelioYtBtnCs[n].ModeNoSet((i * 2) + n, 1);
+                        this.tortelioYtBtnCs[n].ModeNoSet((nodeNo * 2) + n, 1);
 
                         posX = -22f;
                         if (this.nodeText[n].text.Length == 14)

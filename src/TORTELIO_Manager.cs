@@ -160,7 +160,7 @@ public class TORTELIO_Manager : MonoBehaviour {
   /// value is passed unchanged to every node through NodeSetReCall.
   /// </summary>
   public void NodeSetCall (int value) {
-    int getAry = 0;
+    int getCnt = 0;
     for(int i = 0; i < tortelioSortNoAry.Length; i++){
       // tortelioCmpAry is indexed by creator entry order, but tortelioGetArySort is indexed by sort
       // position. Each flag moves to the slot where that creator is shown. For example, entry 0
@@ -169,11 +169,11 @@ public class TORTELIO_Manager : MonoBehaviour {
       tortelioGetArySort[tortelioSortNoAry[i]] = tortelioCmpAry[i];
       // The count is a plain sum of the stored values, so the number shown matches the unlocked
       // total only while each entry holds 0 or 1.
-      getAry += tortelioCmpAry[i];
+      getCnt += tortelioCmpAry[i];
     }
     // The denominator is fixed text. If creators are added or removed, it has to change together
     // with the 116-element arrays.
-    cntText.text = getAry + "/116";
+    cntText.text = getCnt + "/116";
     // Counts and sorted flags are rebuilt before the nodes redraw, so the nodes always read
     // current data. Use NodeSetReCall on its own to redraw without recounting.
     NodeSetReCall(value);
