@@ -7,14 +7,14 @@ using UnityEngine;
 public class ZukanFocusObj : MonoBehaviour {
 	bool oneFlag1;
 	bool oneFlag2;
-	float n1 = 53f;
-	float n2 = 0.95f;
+	float focusX = 53f;
+	float focusRange = 0.95f;
 	
 	void Update () {
 		if(Stc.zukanModeKey==0 || Stc.zukanModeKey==1 || Stc.zukanModeKey==9){
 			return;
 		}
-		if(n1 - n2 < transform.position.x && transform.position.x < n1 + n2){
+		if(focusX - focusRange < transform.position.x && transform.position.x < focusX + focusRange){
 			transform.Rotate(0, 360 * Time.deltaTime / 4, 0);
 			// oneFlag1 and oneFlag2 make the enter and leave work run once per crossing rather
 			// than every frame.
@@ -30,17 +30,17 @@ public class ZukanFocusObj : MonoBehaviour {
 			string objType = gameObject.name.Substring(0,1);
 			int objNo = int.Parse(gameObject.name.Substring(6,3));
 			int tNo = objNo+1;
-			string objNo2 = tNo.ToString();
+			string dispNo = tNo.ToString();
 
 			if(objType=="S" && Stc.zukanModeKey==2){
-				ZukanRareScrollView.objNameSeto = "No."+objNo2+" "+RareSetoObj.rareSetoNameAry[objNo];
+				ZukanRareScrollView.objNameSeto = "No."+dispNo+" "+RareSetoObj.rareSetoNameAry[objNo];
 				if(RareSetoObj.zukanSetoGetAry[objNo]==0){
-					ZukanRareScrollView.objNameSeto = "No."+objNo2+" ？？？";
+					ZukanRareScrollView.objNameSeto = "No."+dispNo+" ？？？";
 				}
 			}else if(objType=="K" && Stc.zukanModeKey==3){
-				ZukanRareScrollView.objNameKocho = "No."+objNo2+" "+RareKochoObj.rareKochoNameAry[objNo];
+				ZukanRareScrollView.objNameKocho = "No."+dispNo+" "+RareKochoObj.rareKochoNameAry[objNo];
 				if(RareKochoObj.zukanKochoGetAry[objNo]==0){
-					ZukanRareScrollView.objNameKocho = "No."+objNo2+" ？？？";
+					ZukanRareScrollView.objNameKocho = "No."+dispNo+" ？？？";
 					// The key packs state and index together: 9000+ locked with no hint, 8000+
 					// locked with a hint, 7000+ collected. Index 12 with a hint gives 8012.
 					if(RareKochoObj.zukanKochoHintAry[objNo]==0){

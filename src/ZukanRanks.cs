@@ -23,9 +23,9 @@ public class ZukanRanks : MonoBehaviour
 
 		// Caches each label's RectTransform; the fixed arrays hold 16, so more than 16 label
 		// objects would overflow.
-		for (int num=0;num<RankLabelObjAry.Length;num++)
+		for (int i=0;i<RankLabelObjAry.Length;i++)
 		{
-			RankLabelRectAry[num]=RankLabelObjAry[num].GetComponent<RectTransform>();
+			RankLabelRectAry[i]=RankLabelObjAry[i].GetComponent<RectTransform>();
 		}
 		this.gameObject.SetActive(false);
 		thisRect.localPosition=new Vector2(0, -60.0f);
@@ -35,42 +35,42 @@ public class ZukanRanks : MonoBehaviour
 	{
 		// Fixed at 16: Stc.zukanRankGetAry, Stc.kochoRankAry and every inspector array here must
 		// hold at least 16 entries.
-		for (int num=0;num<16;num++)
+		for (int i=0;i<16;i++)
 		{
 			// Only the value 1 counts as earned; any other value shows the locked label, blank
 			// statue and "？？？".
-			if (Stc.zukanRankGetAry[num]==1)
+			if (Stc.zukanRankGetAry[i]==1)
 			{
-				labelImageAry[num].sprite=LabelSprit;
-				kochozoImgAry[num].sprite=kochozoSpriteAry[num];
-				kochozoTextAry[num].text=Stc.kochoRankAry[num];
+				labelImageAry[i].sprite=LabelSprit;
+				kochozoImgAry[i].sprite=kochozoSpriteAry[i];
+				kochozoTextAry[i].text=Stc.kochoRankAry[i];
 				
 				// These titles are squeezed horizontally, e.g. 0.8 width for entry 5. Every other
 				// row is reset to 1 so no squeeze lingers from an earlier call.
-				if (num==5)
+				if (i==5)
 				{
-					textRectAry[num].localScale=new Vector2(0.8f,1.0f);
+					textRectAry[i].localScale=new Vector2(0.8f,1.0f);
 				}
-				else if (num==7)
+				else if (i==7)
 				{
-					textRectAry[num].localScale=new Vector2(0.9f,1.0f);
+					textRectAry[i].localScale=new Vector2(0.9f,1.0f);
 				}
-				else if (num==8)
+				else if (i==8)
 				{
-					textRectAry[num].localScale=new Vector2(0.8f,1.0f);
+					textRectAry[i].localScale=new Vector2(0.8f,1.0f);
 				}
-				else if (num==15)
+				else if (i==15)
 				{
-					textRectAry[num].localScale=new Vector2(0.7f,1.0f);
+					textRectAry[i].localScale=new Vector2(0.7f,1.0f);
 				}
 				else
 				{
-					textRectAry[num].localScale=new Vector2(1.0f,1.0f);
+					textRectAry[i].localScale=new Vector2(1.0f,1.0f);
 				}
 				
 
 				
-				if (num==15)
+				if (i==15)
 				{
 					lastKochozoRect.sizeDelta=new Vector2(200,74);
 					lastKochozoRect.localEulerAngles=new Vector3(0,0,77);
@@ -78,10 +78,10 @@ public class ZukanRanks : MonoBehaviour
 			}
 			else
 			{
-				labelImageAry[num].sprite=LabelSpritNone;
-				kochozoImgAry[num].sprite=kochoZoSpritNone;
-				kochozoTextAry[num].text="？？？";
-				textRectAry[num].localScale=new Vector2(1.0f,1.0f);
+				labelImageAry[i].sprite=LabelSpritNone;
+				kochozoImgAry[i].sprite=kochoZoSpritNone;
+				kochozoTextAry[i].text="？？？";
+				textRectAry[i].localScale=new Vector2(1.0f,1.0f);
 			}
 		}
 	}

@@ -22,39 +22,39 @@ public class ZukanRareScrollView : MonoBehaviour {
 
 	public void Setting(){
 		for(int i=0; i<Stc.rareSetoMax; i++){
-			GameObject tObj = rareSetoObjCs.PrefubObjSet(i);
-			GameObject tObj2 = Instantiate(tObj);
-			tObj2.transform.parent = setoBox.transform;
+			GameObject prefabObj = rareSetoObjCs.PrefubObjSet(i);
+			GameObject setoObj = Instantiate(prefabObj);
+			setoObj.transform.parent = setoBox.transform;
 			
 			// Items sit 1.9 apart along local x; item 3 is at 5.7.
-			tObj2.transform.localPosition = new Vector3(objLength*i, 0, 0);
+			setoObj.transform.localPosition = new Vector3(objLength*i, 0, 0);
 			// The 200-degree yaw matches the resting angle ZukanFocusObj restores when an item
 			// leaves focus.
-			tObj2.transform.localEulerAngles = new Vector3(0, 200f, 0);
+			setoObj.transform.localEulerAngles = new Vector3(0, 200f, 0);
 			
-			zSetoObjAry[i] = tObj2;
+			zSetoObjAry[i] = setoObj;
 			//image
 			if(RareSetoObj.zukanSetoGetAry[i]==0){
-				GameObject tObj3 = tObj2.transform.Find("default").gameObject;
-				tObj3.GetComponent<Renderer>().material = noneMat;
+				GameObject defaultObj = setoObj.transform.Find("default").gameObject;
+				defaultObj.GetComponent<Renderer>().material = noneMat;
 			}
 		}
 		// Both boxes are built hidden. MoveIn shows only the chosen one.
 		setoBox.SetActive(false);
 		
 		for(int i=0; i<Stc.rareKochoMax; i++){
-			GameObject tObj = rareKochoObjCs.PrefubObjSet(i);
-			GameObject tObj2 = Instantiate(tObj);
-			tObj2.transform.parent = kochoBox.transform;
+			GameObject prefabObj = rareKochoObjCs.PrefubObjSet(i);
+			GameObject kochoObj = Instantiate(prefabObj);
+			kochoObj.transform.parent = kochoBox.transform;
 			
-			tObj2.transform.localPosition = new Vector3(objLength*i, 0, 0);
-			tObj2.transform.localEulerAngles = new Vector3(0, 200f, 0);
+			kochoObj.transform.localPosition = new Vector3(objLength*i, 0, 0);
+			kochoObj.transform.localEulerAngles = new Vector3(0, 200f, 0);
 			
-			zKochoObjAry[i] = tObj2;
+			zKochoObjAry[i] = kochoObj;
 			//image
 			if(RareKochoObj.zukanKochoGetAry[i]==0){
-				GameObject tObj3 = tObj2.transform.Find("default").gameObject;
-				tObj3.GetComponent<Renderer>().material = noneMat;
+				GameObject defaultObj = kochoObj.transform.Find("default").gameObject;
+				defaultObj.GetComponent<Renderer>().material = noneMat;
 			}
 		}
 		kochoBox.SetActive(false);

@@ -19,9 +19,9 @@ public class ZukanSeizon : MonoBehaviour
 	{
 		thisRect=GetComponent<RectTransform>();
 		
-		for (int num=0;num<seizonLabelObjAry.Length;num++)
+		for (int i=0;i<seizonLabelObjAry.Length;i++)
 		{
-			seizonLabelRectAry[num]=seizonLabelObjAry[num].GetComponent<RectTransform>();
+			seizonLabelRectAry[i]=seizonLabelObjAry[i].GetComponent<RectTransform>();
 		}
 		this.gameObject.SetActive(false);
 		thisRect.localPosition=new Vector2(0, 0);
@@ -30,24 +30,24 @@ public class ZukanSeizon : MonoBehaviour
 	public void Setting()
 	{
 		// Fixed at 7: Stc.zukanSeizonGetAry and all label arrays must hold at least 7 entries.
-		for (int num=0;num<7;num++)
+		for (int i=0;i<7;i++)
 		{
 			// Only 1 counts as earned; anything else is greyed.
-			if (Stc.zukanSeizonGetAry[num]==1)
+			if (Stc.zukanSeizonGetAry[i]==1)
 			{
-				seizonLabelImgAry[num].sprite=labelSpriteAry[num];
+				seizonLabelImgAry[i].sprite=labelSpriteAry[i];
 
 				// Earned entries get white text with a black outline.
-				seizonTextImg[num].color=new Color(1.0f,1.0f,1.0f,1.0f);
-				seizonLabelOutlineAry[num].effectColor=new Color(0,0,0,1);
+				seizonTextImg[i].color=new Color(1.0f,1.0f,1.0f,1.0f);
+				seizonLabelOutlineAry[i].effectColor=new Color(0,0,0,1);
 			}
 			else
 			{
-				seizonLabelImgAry[num].sprite=labelSpriteNone;
+				seizonLabelImgAry[i].sprite=labelSpriteNone;
 				
 				// Unearned entries get grey text with a lighter outline, so they read as disabled.
-				seizonTextImg[num].color=new Color(0.7f,0.7f,0.7f,1.0f);
-				seizonLabelOutlineAry[num].effectColor=new Color(0.8f,0.8f,0.8f,1);
+				seizonTextImg[i].color=new Color(0.7f,0.7f,0.7f,1.0f);
+				seizonLabelOutlineAry[i].effectColor=new Color(0.8f,0.8f,0.8f,1);
 			}
 		}
 	}
